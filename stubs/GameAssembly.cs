@@ -66,7 +66,7 @@ internal sealed class NativeMethod
 public static class GameAssembly
 {
     /// <summary>Bytes of an object's header: its class, then a monitor slot.</summary>
-    public static readonly int HeaderSize = 2 * IntPtr.Size;
+    internal static readonly int HeaderSize = 2 * IntPtr.Size;
 
     /// <summary>Every native call, in order.</summary>
     public static readonly List<NativeCall> Calls = new();
@@ -103,7 +103,7 @@ public static class GameAssembly
     }
 
     /// <summary>Defines a value type of the given size, nested in declaringType when that is given.</summary>
-    public static IntPtr DefineValueType(string assemblyName, string namespaze, string className, int size, IntPtr declaringType = default)
+    private static IntPtr DefineValueType(string assemblyName, string namespaze, string className, int size, IntPtr declaringType = default)
     {
         NativeClass klass = new(className, null, true, HeaderSize + size);
         if (declaringType == IntPtr.Zero)
@@ -119,7 +119,7 @@ public static class GameAssembly
 
     /// <summary>Adds a field of the given type after the class's last one: a value type takes its
     /// value's size, any other type a reference.</summary>
-    public static void DefineField(IntPtr klass, string fieldName, IntPtr type)
+    private static void DefineField(IntPtr klass, string fieldName, IntPtr type)
     {
         NativeClass owner = Resolve<NativeClass>(klass), fieldType = Resolve<NativeClass>(type);
         int size = fieldType.IsValueType ? fieldType.Size - HeaderSize : IntPtr.Size;
