@@ -93,7 +93,8 @@ public static class GameAssembly
         return Classes.TryGetValue((assemblyName, namespaze, className), out NativeClass klass) ? klass.Pointer : IntPtr.Zero;
     }
 
-    /// <summary>Defines a reference class, deriving from parent's fields and methods when given.</summary>
+    /// <summary>Defines a reference class. Given a parent, its instances start with the parent's layout,
+    /// and its methods override the parent's by name.</summary>
     public static IntPtr DefineClass(string assemblyName, string namespaze, string className, IntPtr parent = default)
     {
         NativeClass parentClass = parent == IntPtr.Zero ? null : Resolve<NativeClass>(parent);
