@@ -115,12 +115,12 @@ public class ChangeDirection : global::Arbor.BehaviourTree.Service
 	public unsafe override void OnStart()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
-		nint num = default(nint);
+		nint exc = default(nint);
 		// Resolves the override on the object's actual native class, so a native subclass's
 		// OnStart runs instead of the base slot.
-		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)this), ChangeDirection.NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), null, ref num);
-		// Rethrows, as a managed exception, any exception the native call reported through num.
-		Il2CppException.RaiseExceptionIfNecessary(num);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)this), ChangeDirection.NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), null, ref exc);
+		// Rethrows, as a managed exception, any exception the native call reported through exc.
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	[CallerCount(0)]
@@ -130,9 +130,9 @@ public class ChangeDirection : global::Arbor.BehaviourTree.Service
 	{
 		// The native object is allocated by the chained constructor, and its native constructor
 		// runs here on that allocation.
-		nint num = default(nint);
-		IL2CPP.il2cpp_runtime_invoke(ChangeDirection.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), null, ref num);
-		Il2CppException.RaiseExceptionIfNecessary(num);
+		nint exc = default(nint);
+		IL2CPP.il2cpp_runtime_invoke(ChangeDirection.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), null, ref exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	static ChangeDirection()

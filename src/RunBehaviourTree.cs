@@ -35,8 +35,8 @@ namespace MELRERO.Characters.PlayerBehaviourTree
                     // The field offset is looked up on every access from the handle cached by the
                     // static constructor. Each read or write touches the live native field, not a
                     // cached value.
-                    System.IntPtr intPtr = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___1__state));
-                    return *(int*)intPtr;
+                    System.IntPtr fieldAddress = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___1__state));
+                    return *(int*)fieldAddress;
                 }
                 set
                 {
@@ -51,10 +51,10 @@ namespace MELRERO.Characters.PlayerBehaviourTree
             {
                 get
                 {
-                    System.IntPtr intPtr = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___t__builder));
+                    System.IntPtr fieldAddress = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___t__builder));
                     // Boxing copies the builder out of the state machine. Changes made through the
                     // returned wrapper never reach the native field, and there is no setter.
-                    return new Cysharp.Threading.Tasks.CompilerServices.AsyncUniTaskMethodBuilder(IL2CPP.il2cpp_value_box(Il2CppClassPointerStore<Cysharp.Threading.Tasks.CompilerServices.AsyncUniTaskMethodBuilder>.NativeClassPtr, intPtr));
+                    return new Cysharp.Threading.Tasks.CompilerServices.AsyncUniTaskMethodBuilder(IL2CPP.il2cpp_value_box(Il2CppClassPointerStore<Cysharp.Threading.Tasks.CompilerServices.AsyncUniTaskMethodBuilder>.NativeClassPtr, fieldAddress));
                 }
             }
 
@@ -62,18 +62,18 @@ namespace MELRERO.Characters.PlayerBehaviourTree
             {
                 get
                 {
-                    System.IntPtr intPtr = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___4__this));
-                    System.IntPtr intPtr2 = *(System.IntPtr*)intPtr;
+                    System.IntPtr fieldAddress = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___4__this));
+                    System.IntPtr value = *(System.IntPtr*)fieldAddress;
                     RunBehaviourTree result;
                     // A zero pointer maps to null. Otherwise every read builds a new wrapper, so
                     // two reads of the same field are not reference-equal.
-                    if (intPtr2 == System.IntPtr.Zero)
+                    if (value == System.IntPtr.Zero)
                     {
                         result = null;
                     }
                     else
                     {
-                        result = new RunBehaviourTree(intPtr2);
+                        result = new RunBehaviourTree(value);
                     }
                     return result;
                 }
@@ -93,8 +93,8 @@ namespace MELRERO.Characters.PlayerBehaviourTree
             {
                 get
                 {
-                    System.IntPtr intPtr = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___u__1));
-                    return new Cysharp.Threading.Tasks.UniTask.Awaiter(IL2CPP.il2cpp_value_box(Il2CppClassPointerStore<Cysharp.Threading.Tasks.UniTask.Awaiter>.NativeClassPtr, intPtr));
+                    System.IntPtr fieldAddress = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___u__1));
+                    return new Cysharp.Threading.Tasks.UniTask.Awaiter(IL2CPP.il2cpp_value_box(Il2CppClassPointerStore<Cysharp.Threading.Tasks.UniTask.Awaiter>.NativeClassPtr, fieldAddress));
                 }
             }
 
@@ -169,10 +169,10 @@ namespace MELRERO.Characters.PlayerBehaviourTree
         public unsafe Cysharp.Threading.Tasks.UniTask ExecuteLateUpdate()
         {
             System.IntPtr exc = default;
-            System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(RunBehaviourTree.NativeMethodInfoPtr_ExecuteLateUpdate_Private_UniTask_0, base.Pointer, null, ref exc);
+            System.IntPtr boxedTask = IL2CPP.il2cpp_runtime_invoke(RunBehaviourTree.NativeMethodInfoPtr_ExecuteLateUpdate_Private_UniTask_0, base.Pointer, null, ref exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
             // The native call returns the UniTask boxed. The wrapper holds that box.
-            return new Cysharp.Threading.Tasks.UniTask(intPtr);
+            return new Cysharp.Threading.Tasks.UniTask(boxedTask);
         }
 
         [Il2CppInterop.Common.Attributes.CallerCount(0)]
@@ -236,16 +236,16 @@ namespace MELRERO.Characters.PlayerBehaviourTree
         {
             get
             {
-                System.IntPtr intPtr = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree.NativeFieldInfoPtr__BehaviourTree));
-                System.IntPtr intPtr2 = *(System.IntPtr*)intPtr;
+                System.IntPtr fieldAddress = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree.NativeFieldInfoPtr__BehaviourTree));
+                System.IntPtr value = *(System.IntPtr*)fieldAddress;
                 Arbor.FlexibleComponent result;
-                if (intPtr2 == System.IntPtr.Zero)
+                if (value == System.IntPtr.Zero)
                 {
                     result = null;
                 }
                 else
                 {
-                    result = new Arbor.FlexibleComponent(intPtr2);
+                    result = new Arbor.FlexibleComponent(value);
                 }
                 return result;
             }
@@ -262,16 +262,16 @@ namespace MELRERO.Characters.PlayerBehaviourTree
         {
             get
             {
-                System.IntPtr intPtr = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree.NativeFieldInfoPtr_subBehaviourTree));
-                System.IntPtr intPtr2 = *(System.IntPtr*)intPtr;
+                System.IntPtr fieldAddress = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree.NativeFieldInfoPtr_subBehaviourTree));
+                System.IntPtr value = *(System.IntPtr*)fieldAddress;
                 Arbor.BehaviourTree.BehaviourTree result;
-                if (intPtr2 == System.IntPtr.Zero)
+                if (value == System.IntPtr.Zero)
                 {
                     result = null;
                 }
                 else
                 {
-                    result = new Arbor.BehaviourTree.BehaviourTree(intPtr2);
+                    result = new Arbor.BehaviourTree.BehaviourTree(value);
                 }
                 return result;
             }
@@ -286,10 +286,10 @@ namespace MELRERO.Characters.PlayerBehaviourTree
         {
             get
             {
-                System.IntPtr intPtr = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree.NativeFieldInfoPtr__cancellationToken));
+                System.IntPtr fieldAddress = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree.NativeFieldInfoPtr__cancellationToken));
                 // Returns a boxed copy of the token, so the node's own field cannot be changed
                 // through it. The property is read-only.
-                return new Il2CppSystem.Threading.CancellationToken(IL2CPP.il2cpp_value_box(Il2CppClassPointerStore<Il2CppSystem.Threading.CancellationToken>.NativeClassPtr, intPtr));
+                return new Il2CppSystem.Threading.CancellationToken(IL2CPP.il2cpp_value_box(Il2CppClassPointerStore<Il2CppSystem.Threading.CancellationToken>.NativeClassPtr, fieldAddress));
             }
         }
 

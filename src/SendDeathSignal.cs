@@ -19,29 +19,29 @@ public class SendDeathSignal : ActionBehaviour
         {
             // The field offset is resolved at run time from the native field info, so no layout is
             // hard-coded here.
-            nint cls_offset = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__deathSignalSender));
-            nint cls2 = *(nint*)cls_offset;
-            MELRERO.Characters.Domain.IDeathSignalSender cls3;
+            nint fieldAddress = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__deathSignalSender));
+            nint value = *(nint*)fieldAddress;
+            MELRERO.Characters.Domain.IDeathSignalSender result;
             // A zero pointer means the native field is unset, so the getter returns null rather
             // than a wrapper over nothing.
-            if (cls2 == 0)
+            if (value == 0)
             {
-                cls3 = null;
+                result = null;
             }
             else
             {
                 // Each read builds a new wrapper, so two reads may not be reference-equal even
                 // when they point at one native object.
-                cls3 = new MELRERO.Characters.Domain.IDeathSignalSender(cls2);
+                result = new MELRERO.Characters.Domain.IDeathSignalSender(value);
             }
-            return cls3;
+            return result;
         }
         set
         {
-            System.IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+            System.IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
             // Reference stores go through the write barrier so the native garbage collector sees
             // the new reference. A null value stores zero.
-            IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (System.IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__deathSignalSender)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
+            IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, (System.IntPtr)((byte*)(void*)pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__deathSignalSender)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
         }
     }
 
@@ -49,23 +49,23 @@ public class SendDeathSignal : ActionBehaviour
     {
         get
         {
-            nint cls_offset = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__characterToken));
-            nint cls2 = *(nint*)cls_offset;
-            MELRERO.Characters.Domain.CharacterToken cls3;
-            if (cls2 == 0)
+            nint fieldAddress = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__characterToken));
+            nint value = *(nint*)fieldAddress;
+            MELRERO.Characters.Domain.CharacterToken result;
+            if (value == 0)
             {
-                cls3 = null;
+                result = null;
             }
             else
             {
-                cls3 = new MELRERO.Characters.Domain.CharacterToken(cls2);
+                result = new MELRERO.Characters.Domain.CharacterToken(value);
             }
-            return cls3;
+            return result;
         }
         set
         {
-            System.IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
-            IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (System.IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__characterToken)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
+            System.IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+            IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, (System.IntPtr)((byte*)(void*)pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__characterToken)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
         }
     }
 
@@ -73,8 +73,8 @@ public class SendDeathSignal : ActionBehaviour
     {
         get
         {
-            nint cls_offset = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__used));
-            return *(bool*)cls_offset;
+            nint fieldAddress = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__used));
+            return *(bool*)fieldAddress;
         }
         // A bool holds no reference, so a direct write without a barrier is enough.
         set
@@ -95,13 +95,13 @@ public class SendDeathSignal : ActionBehaviour
     {
         // Throws before any native call when this wrapper holds no native object.
         IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
-        System.IntPtr native_exception = default(nint);
+        System.IntPtr exc = default(nint);
         System.IntPtr* method_object = null;
         // Resolves the method on the object's runtime class, so a native override runs instead of
         // the base method.
-        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)this), NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)method_object, ref native_exception);
+        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)this), NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)method_object, ref exc);
         // Rethrows any native exception as a managed one. Without this call it would be dropped.
-        Il2CppException.RaiseExceptionIfNecessary(native_exception);
+        Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
     /// <summary>
@@ -113,10 +113,10 @@ public class SendDeathSignal : ActionBehaviour
     public unsafe SendDeathSignal()
         : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<SendDeathSignal>.NativeClassPtr))
     {
-        System.IntPtr native_exception = default(nint);
+        System.IntPtr exc = default(nint);
         System.IntPtr* method_object = null;
-        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)method_object, ref native_exception);
-        Il2CppException.RaiseExceptionIfNecessary(native_exception);
+        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)method_object, ref exc);
+        Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
     static SendDeathSignal()

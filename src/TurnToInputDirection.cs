@@ -18,8 +18,8 @@ public class TurnToInputDirection : Service
         get
         {
             // The offset comes from the native field info, so the read follows the native layout.
-            nint cls_offset = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_startOnly));
-            return *(bool*)cls_offset;
+            nint fieldAddress = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_startOnly));
+            return *(bool*)fieldAddress;
         }
         // A bool holds no reference, so it is written straight into native memory with no write
         // barrier.
@@ -33,28 +33,28 @@ public class TurnToInputDirection : Service
     {
         get
         {
-            nint cls_offset = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__directionChanger));
-            nint cls2 = *(nint*)cls_offset;
-            MELRERO.Characters.ApplicationBusinessRules.Interfaces.IDirectionChanger cls3;
+            nint fieldAddress = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__directionChanger));
+            nint value = *(nint*)fieldAddress;
+            MELRERO.Characters.ApplicationBusinessRules.Interfaces.IDirectionChanger result;
             // Zero in the native slot maps to null.
-            if (cls2 == 0)
+            if (value == 0)
             {
-                cls3 = null;
+                result = null;
             }
             else
             {
                 // A new wrapper is made on every read. To test identity, compare the underlying
                 // pointers, not the wrappers.
-                cls3 = new MELRERO.Characters.ApplicationBusinessRules.Interfaces.IDirectionChanger(cls2);
+                result = new MELRERO.Characters.ApplicationBusinessRules.Interfaces.IDirectionChanger(value);
             }
-            return cls3;
+            return result;
         }
         set
         {
-            System.IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+            System.IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
             // The field holds a reference, so the store goes through the collector's write
             // barrier. Passing null writes zero.
-            IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (System.IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__directionChanger)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
+            IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, (System.IntPtr)((byte*)(void*)pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__directionChanger)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
         }
     }
 
@@ -70,12 +70,12 @@ public class TurnToInputDirection : Service
     {
         // Fails fast if this wrapper is not bound to a native object.
         IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
-        System.IntPtr native_exception = default(nint);
+        System.IntPtr exc = default(nint);
         System.IntPtr* method_object = null;
         // The virtual lookup on the runtime class keeps native overrides in effect.
-        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)this), NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)method_object, ref native_exception);
+        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)this), NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)method_object, ref exc);
         // Turns any native exception into a managed throw.
-        Il2CppException.RaiseExceptionIfNecessary(native_exception);
+        Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
     /// <summary>
@@ -87,10 +87,10 @@ public class TurnToInputDirection : Service
     public override unsafe void OnUpdate()
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
-        System.IntPtr native_exception = default(nint);
+        System.IntPtr exc = default(nint);
         System.IntPtr* method_object = null;
-        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)this), NativeMethodInfoPtr_OnUpdate_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)method_object, ref native_exception);
-        Il2CppException.RaiseExceptionIfNecessary(native_exception);
+        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)this), NativeMethodInfoPtr_OnUpdate_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)method_object, ref exc);
+        Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
     /// <summary>
@@ -102,10 +102,10 @@ public class TurnToInputDirection : Service
     public unsafe TurnToInputDirection()
         : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<TurnToInputDirection>.NativeClassPtr))
     {
-        System.IntPtr native_exception = default(nint);
+        System.IntPtr exc = default(nint);
         System.IntPtr* method_object = null;
-        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)method_object, ref native_exception);
-        Il2CppException.RaiseExceptionIfNecessary(native_exception);
+        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)method_object, ref exc);
+        Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
     static TurnToInputDirection()
