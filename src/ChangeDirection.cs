@@ -3,7 +3,6 @@ using Arbor;
 using Arbor.BehaviourTree;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.InteropTypes;
 using ST.Cameras.Domain;
 using ST.Geometry.Domain;
 using UnityEngine.InputSystem;
@@ -31,7 +30,7 @@ public class ChangeDirection : global::Arbor.BehaviourTree.Service
 		get
 		{
 			// Throws before the raw read if this wrapper has no native object behind it.
-			IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			unsafe
 			{
 				// Reads the raw reference stored at the field's native offset. The offset is
@@ -52,10 +51,10 @@ public class ChangeDirection : global::Arbor.BehaviourTree.Service
 		{
 			unsafe
 			{
-				IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+				IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				// The store goes through the GC write barrier. Writing the pointer directly could
 				// let the collector miss the new reference.
-				IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, (IntPtr)((byte*)pointer + (int)IL2CPP.il2cpp_field_get_offset(ChangeDirection.NativeFieldInfoPtr__inputAction)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
+				IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, (IntPtr)((byte*)pointer + (int)IL2CPP.il2cpp_field_get_offset(ChangeDirection.NativeFieldInfoPtr__inputAction)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 	}
@@ -64,7 +63,7 @@ public class ChangeDirection : global::Arbor.BehaviourTree.Service
 	{
 		get
 		{
-			IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			unsafe
 			{
 				IntPtr value = *(nint*)((byte*)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(ChangeDirection.NativeFieldInfoPtr__worldDirection));
@@ -79,8 +78,8 @@ public class ChangeDirection : global::Arbor.BehaviourTree.Service
 		{
 			unsafe
 			{
-				IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
-				IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, (IntPtr)((byte*)pointer + (int)IL2CPP.il2cpp_field_get_offset(ChangeDirection.NativeFieldInfoPtr__worldDirection)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
+				IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+				IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, (IntPtr)((byte*)pointer + (int)IL2CPP.il2cpp_field_get_offset(ChangeDirection.NativeFieldInfoPtr__worldDirection)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 	}
@@ -89,7 +88,7 @@ public class ChangeDirection : global::Arbor.BehaviourTree.Service
 	{
 		get
 		{
-			IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			unsafe
 			{
 				IntPtr value = *(nint*)((byte*)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(ChangeDirection.NativeFieldInfoPtr__inputToWorldDirectionConverter));
@@ -104,8 +103,8 @@ public class ChangeDirection : global::Arbor.BehaviourTree.Service
 		{
 			unsafe
 			{
-				IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
-				IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, (IntPtr)((byte*)pointer + (int)IL2CPP.il2cpp_field_get_offset(ChangeDirection.NativeFieldInfoPtr__inputToWorldDirectionConverter)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
+				IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+				IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, (IntPtr)((byte*)pointer + (int)IL2CPP.il2cpp_field_get_offset(ChangeDirection.NativeFieldInfoPtr__inputToWorldDirectionConverter)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 	}
@@ -114,11 +113,11 @@ public class ChangeDirection : global::Arbor.BehaviourTree.Service
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 905556, XrefRangeEnd = 905584, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe override void OnStart()
 	{
-		IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		nint exc = default(nint);
 		// Resolves the override on the object's actual native class, so a native subclass's
 		// OnStart runs instead of the base slot.
-		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)this), ChangeDirection.NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), null, ref exc);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), ChangeDirection.NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 		// Rethrows, as a managed exception, any exception the native call reported through exc.
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
@@ -131,7 +130,7 @@ public class ChangeDirection : global::Arbor.BehaviourTree.Service
 		// The native object is allocated by the chained constructor, and its native constructor
 		// runs here on that allocation.
 		nint exc = default(nint);
-		IL2CPP.il2cpp_runtime_invoke(ChangeDirection.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), null, ref exc);
+		IL2CPP.il2cpp_runtime_invoke(ChangeDirection.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 

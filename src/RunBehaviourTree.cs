@@ -35,12 +35,12 @@ namespace MELRERO.Characters.PlayerBehaviourTree
                     // The field offset is looked up on every access from the handle cached by the
                     // static constructor. Each read or write touches the live native field, not a
                     // cached value.
-                    System.IntPtr fieldAddress = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___1__state));
+                    System.IntPtr fieldAddress = (System.IntPtr)((byte*)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___1__state));
                     return *(int*)fieldAddress;
                 }
                 set
                 {
-                    *(int*)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___1__state)) = value;
+                    *(int*)((byte*)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___1__state)) = value;
                 }
             }
 
@@ -51,7 +51,7 @@ namespace MELRERO.Characters.PlayerBehaviourTree
             {
                 get
                 {
-                    System.IntPtr fieldAddress = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___t__builder));
+                    System.IntPtr fieldAddress = (System.IntPtr)((byte*)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___t__builder));
                     // Boxing copies the builder out of the state machine. Changes made through the
                     // returned wrapper never reach the native field, and there is no setter.
                     return new Cysharp.Threading.Tasks.CompilerServices.AsyncUniTaskMethodBuilder(IL2CPP.il2cpp_value_box(Il2CppClassPointerStore<Cysharp.Threading.Tasks.CompilerServices.AsyncUniTaskMethodBuilder>.NativeClassPtr, fieldAddress));
@@ -62,7 +62,7 @@ namespace MELRERO.Characters.PlayerBehaviourTree
             {
                 get
                 {
-                    System.IntPtr fieldAddress = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___4__this));
+                    System.IntPtr fieldAddress = (System.IntPtr)((byte*)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___4__this));
                     System.IntPtr value = *(System.IntPtr*)fieldAddress;
                     RunBehaviourTree result;
                     // A zero pointer maps to null. Otherwise every read builds a new wrapper, so
@@ -93,7 +93,7 @@ namespace MELRERO.Characters.PlayerBehaviourTree
             {
                 get
                 {
-                    System.IntPtr fieldAddress = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___u__1));
+                    System.IntPtr fieldAddress = (System.IntPtr)((byte*)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree._ExecuteLateUpdate_d__6.NativeFieldInfoPtr___u__1));
                     return new Cysharp.Threading.Tasks.UniTask.Awaiter(IL2CPP.il2cpp_value_box(Il2CppClassPointerStore<Cysharp.Threading.Tasks.UniTask.Awaiter>.NativeClassPtr, fieldAddress));
                 }
             }
@@ -236,7 +236,7 @@ namespace MELRERO.Characters.PlayerBehaviourTree
         {
             get
             {
-                System.IntPtr fieldAddress = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree.NativeFieldInfoPtr__BehaviourTree));
+                System.IntPtr fieldAddress = (System.IntPtr)((byte*)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree.NativeFieldInfoPtr__BehaviourTree));
                 System.IntPtr value = *(System.IntPtr*)fieldAddress;
                 Arbor.FlexibleComponent result;
                 if (value == System.IntPtr.Zero)
@@ -262,7 +262,7 @@ namespace MELRERO.Characters.PlayerBehaviourTree
         {
             get
             {
-                System.IntPtr fieldAddress = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree.NativeFieldInfoPtr_subBehaviourTree));
+                System.IntPtr fieldAddress = (System.IntPtr)((byte*)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree.NativeFieldInfoPtr_subBehaviourTree));
                 System.IntPtr value = *(System.IntPtr*)fieldAddress;
                 Arbor.BehaviourTree.BehaviourTree result;
                 if (value == System.IntPtr.Zero)
@@ -286,7 +286,7 @@ namespace MELRERO.Characters.PlayerBehaviourTree
         {
             get
             {
-                System.IntPtr fieldAddress = (System.IntPtr)((byte*)(System.IntPtr)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree.NativeFieldInfoPtr__cancellationToken));
+                System.IntPtr fieldAddress = (System.IntPtr)((byte*)base.Pointer + (int)IL2CPP.il2cpp_field_get_offset(RunBehaviourTree.NativeFieldInfoPtr__cancellationToken));
                 // Returns a boxed copy of the token, so the node's own field cannot be changed
                 // through it. The property is read-only.
                 return new Il2CppSystem.Threading.CancellationToken(IL2CPP.il2cpp_value_box(Il2CppClassPointerStore<Il2CppSystem.Threading.CancellationToken>.NativeClassPtr, fieldAddress));

@@ -1,7 +1,6 @@
 using Arbor.BehaviourTree;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.InteropTypes;
 using MELRERO.Characters.Domain;
 using System;
 
@@ -19,7 +18,7 @@ public class SendDeathSignal : ActionBehaviour
         {
             // The field offset is resolved at run time from the native field info, so no layout is
             // hard-coded here.
-            nint fieldAddress = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__deathSignalSender));
+            nint fieldAddress = (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__deathSignalSender));
             nint value = *(nint*)fieldAddress;
             MELRERO.Characters.Domain.IDeathSignalSender result;
             // A zero pointer means the native field is unset, so the getter returns null rather
@@ -38,10 +37,10 @@ public class SendDeathSignal : ActionBehaviour
         }
         set
         {
-            System.IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+            System.IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             // Reference stores go through the write barrier so the native garbage collector sees
             // the new reference. A null value stores zero.
-            IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, (System.IntPtr)((byte*)(void*)pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__deathSignalSender)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
+            IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, (System.IntPtr)((byte*)pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__deathSignalSender)), IL2CPP.Il2CppObjectBaseToPtr(value));
         }
     }
 
@@ -49,7 +48,7 @@ public class SendDeathSignal : ActionBehaviour
     {
         get
         {
-            nint fieldAddress = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__characterToken));
+            nint fieldAddress = (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__characterToken));
             nint value = *(nint*)fieldAddress;
             MELRERO.Characters.Domain.CharacterToken result;
             if (value == 0)
@@ -64,8 +63,8 @@ public class SendDeathSignal : ActionBehaviour
         }
         set
         {
-            System.IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
-            IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, (System.IntPtr)((byte*)(void*)pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__characterToken)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
+            System.IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, (System.IntPtr)((byte*)pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__characterToken)), IL2CPP.Il2CppObjectBaseToPtr(value));
         }
     }
 
@@ -73,13 +72,13 @@ public class SendDeathSignal : ActionBehaviour
     {
         get
         {
-            nint fieldAddress = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__used));
+            nint fieldAddress = (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__used));
             return *(bool*)fieldAddress;
         }
         // A bool holds no reference, so a direct write without a barrier is enough.
         set
         {
-            *(bool*)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__used)) = value;
+            *(bool*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__used)) = value;
         }
     }
 
@@ -94,12 +93,12 @@ public class SendDeathSignal : ActionBehaviour
     public override unsafe void OnStart()
     {
         // Throws before any native call when this wrapper holds no native object.
-        IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+        IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         System.IntPtr exc = default(nint);
         System.IntPtr* method_object = null;
         // Resolves the method on the object's runtime class, so a native override runs instead of
         // the base method.
-        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)this), NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)method_object, ref exc);
+        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)method_object, ref exc);
         // Rethrows any native exception as a managed one. Without this call it would be dropped.
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
@@ -115,7 +114,7 @@ public class SendDeathSignal : ActionBehaviour
     {
         System.IntPtr exc = default(nint);
         System.IntPtr* method_object = null;
-        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)method_object, ref exc);
+        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)method_object, ref exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 

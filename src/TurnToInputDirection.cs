@@ -1,7 +1,6 @@
 using Arbor.BehaviourTree;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.InteropTypes;
 using MELRERO.Characters.ApplicationBusinessRules.Interfaces;
 using System;
 
@@ -18,14 +17,14 @@ public class TurnToInputDirection : Service
         get
         {
             // The offset comes from the native field info, so the read follows the native layout.
-            nint fieldAddress = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_startOnly));
+            nint fieldAddress = (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_startOnly));
             return *(bool*)fieldAddress;
         }
         // A bool holds no reference, so it is written straight into native memory with no write
         // barrier.
         set
         {
-            *(bool*)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_startOnly)) = value;
+            *(bool*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_startOnly)) = value;
         }
     }
 
@@ -33,7 +32,7 @@ public class TurnToInputDirection : Service
     {
         get
         {
-            nint fieldAddress = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__directionChanger));
+            nint fieldAddress = (nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__directionChanger));
             nint value = *(nint*)fieldAddress;
             MELRERO.Characters.ApplicationBusinessRules.Interfaces.IDirectionChanger result;
             // Zero in the native slot maps to null.
@@ -51,10 +50,10 @@ public class TurnToInputDirection : Service
         }
         set
         {
-            System.IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+            System.IntPtr pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             // The field holds a reference, so the store goes through the collector's write
             // barrier. Passing null writes zero.
-            IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, (System.IntPtr)((byte*)(void*)pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__directionChanger)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
+            IL2CPP.il2cpp_gc_wbarrier_set_field(pointer, (System.IntPtr)((byte*)pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__directionChanger)), IL2CPP.Il2CppObjectBaseToPtr(value));
         }
     }
 
@@ -69,11 +68,11 @@ public class TurnToInputDirection : Service
     public override unsafe void OnStart()
     {
         // Fails fast if this wrapper is not bound to a native object.
-        IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+        IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         System.IntPtr exc = default(nint);
         System.IntPtr* method_object = null;
         // The virtual lookup on the runtime class keeps native overrides in effect.
-        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)this), NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)method_object, ref exc);
+        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)method_object, ref exc);
         // Turns any native exception into a managed throw.
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
@@ -86,10 +85,10 @@ public class TurnToInputDirection : Service
     [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 905659, XrefRangeEnd = 905662, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
     public override unsafe void OnUpdate()
     {
-        IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+        IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         System.IntPtr exc = default(nint);
         System.IntPtr* method_object = null;
-        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)this), NativeMethodInfoPtr_OnUpdate_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)method_object, ref exc);
+        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_OnUpdate_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)method_object, ref exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
@@ -104,7 +103,7 @@ public class TurnToInputDirection : Service
     {
         System.IntPtr exc = default(nint);
         System.IntPtr* method_object = null;
-        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)method_object, ref exc);
+        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)method_object, ref exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
