@@ -95,10 +95,9 @@ public class SendDeathSignal : ActionBehaviour
         // Throws before any native call when this wrapper holds no native object.
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         System.IntPtr exc = default(nint);
-        System.IntPtr* method_object = null;
         // Resolves the method on the object's runtime class, so a native override runs instead of
         // the base method.
-        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)method_object, ref exc);
+        IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
         // Rethrows any native exception as a managed one. Without this call it would be dropped.
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
@@ -113,8 +112,7 @@ public class SendDeathSignal : ActionBehaviour
         : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<SendDeathSignal>.NativeClassPtr))
     {
         System.IntPtr exc = default(nint);
-        System.IntPtr* method_object = null;
-        System.IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)method_object, ref exc);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
